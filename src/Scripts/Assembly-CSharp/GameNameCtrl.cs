@@ -15,6 +15,7 @@ public class GameNameCtrl : MonoBehaviour
         Delta = new Vector3(0.06f, 0.06f, 0);
         iTween.ScaleFrom(this.gameObject, iTween.Hash("scale", Vector3.zero, "time", 0.8f, "easeType", iTween.EaseType.easeOutBounce, "oncomplete", "AnimEnd", "oncompletetarget", this.gameObject));
         Invoke("DelayPlaySpring", 0.4f);
+        SoundCtrl.Instance.Play_Enter();
     }
 
     void DelayPlaySpring()

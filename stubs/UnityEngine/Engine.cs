@@ -1,0 +1,236 @@
+// Stand-in for the Unity player itself: the running scene and its frame loop, driven by the host (the example or a test).
+// One frame: Start where due, 2D triggers, mouse messages, Update, due invokes and coroutines, then time moves on by 1/60 s.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+    public static class Engine
+    {
+        internal static readonly List<GameObject> roots = new List<GameObject>();
+        static HashSet<(CircleCollider2D, CircleCollider2D)> touching = new HashSet<(CircleCollider2D, CircleCollider2D)>();
+        static GameObject pressed;
+
+        // A new, empty player: no scene, no prefabs, time at 0, no input.
+        public static void Reset()
+        {
+            roots.Clear();
+            touching.Clear();
+            pressed = null;
+            Resources.prefabs.Clear();
+            Time.frameCount = 0;
+            Input.Reset();
+        }
+
+        // Loads the scene: its roots join the running scene, then Awake and OnEnable run as in Unity.
+        public static void Load(params GameObject[] sceneRoots)
+        {
+            foreach (GameObject go in sceneRoots)
+            {
+                go.sceneRoot = true;
+                roots.Add(go);
+            }
+            Activate(sceneRoots);
+        }
+
+        public static void Run(float seconds)
+        {
+            for (int i = (int)Math.Round(seconds / Time.deltaTime); i > 0; i--)
+            {
+                Frame();
+            }
+        }
+
+        public static void Frame()
+        {
+            Input.NextFrame();
+            foreach (MonoBehaviour b in Scripts().Where(b => !b.started))
+            {
+                if (b.isActiveAndEnabled)
+                {
+                    b.started = true;
+                    b.Call("Start", null);
+                }
+            }
+            Triggers();
+            Mouse();
+            foreach (MonoBehaviour b in Scripts())
+            {
+                if (b.started && b.isActiveAndEnabled)
+                {
+                    b.Call("Update", null);
+                }
+            }
+            foreach (MonoBehaviour b in Scripts())
+            {
+                b.RunInvokes();
+            }
+            foreach (MonoBehaviour b in Scripts())
+            {
+                b.RunCoroutines();
+            }
+            Time.frameCount++;
+        }
+
+        // Each newly overlapping pair of enabled circles on active objects: OnTriggerEnter2D(other) on both sides.
+        static void Triggers()
+        {
+            List<CircleCollider2D> circles = Colliders();
+            HashSet<(CircleCollider2D, CircleCollider2D)> now = new HashSet<(CircleCollider2D, CircleCollider2D)>();
+            List<(CircleCollider2D, CircleCollider2D)> fresh = new List<(CircleCollider2D, CircleCollider2D)>();
+            for (int i = 0; i < circles.Count; i++)
+            {
+                for (int j = i + 1; j < circles.Count; j++)
+                {
+                    CircleCollider2D a = circles[i], b = circles[j];
+                    (CircleCollider2D, CircleCollider2D) pair = a.id < b.id ? (a, b) : (b, a);
+                    float reach = a.WorldRadius + b.WorldRadius;
+                    Vector3 d = a.transform.position - b.transform.position;
+                    if (d.x * d.x + d.y * d.y < reach * reach && now.Add(pair) && !touching.Contains(pair))
+                    {
+                        fresh.Add(pair);
+                    }
+                }
+            }
+            touching = now;
+            foreach ((CircleCollider2D a, CircleCollider2D b) in fresh)
+            {
+                if (a.isActiveAndEnabled && b.isActiveAndEnabled)
+                {
+                    a.gameObject.SendMessage("OnTriggerEnter2D", b);
+                    b.gameObject.SendMessage("OnTriggerEnter2D", a);
+                }
+            }
+        }
+
+        // OnMouseDown to the collider under the mouse when the button goes down, OnMouseUp to that same object when it goes up.
+        static void Mouse()
+        {
+            if (Input.GetMouseButtonDown(0))
+            {
+                Vector3 p = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+                pressed = Colliders().FirstOrDefault(c => c.Contains(p))?.gameObject;
+                pressed?.SendMessage("OnMouseDown");
+            }
+            else if (Input.GetMouseButtonUp(0) && pressed != null)
+            {
+                GameObject go = pressed;
+                pressed = null;
+                if (go.activeInHierarchy)
+                {
+                    go.SendMessage("OnMouseUp");
+                }
+            }
+        }
+
+        static List<CircleCollider2D> Colliders()
+        {
+            List<CircleCollider2D> found = new List<CircleCollider2D>();
+            foreach (GameObject root in roots.ToArray())
+            {
+                Walk(root, go => found.AddRange(go.GetComponents<CircleCollider2D>().Where(c => c.enabled)));
+            }
+            return found;
+        }
+
+        internal static T Find<T>() where T : Component
+        {
+            foreach (GameObject root in roots)
+            {
+                T found = root.transform.GetComponentsInChildren<T>().FirstOrDefault();
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        static List<MonoBehaviour> Scripts()
+        {
+            List<MonoBehaviour> found = new List<MonoBehaviour>();
+            foreach (GameObject root in roots.ToArray())
+            {
+                Walk(root, go => found.AddRange(go.GetComponents<MonoBehaviour>()));
+            }
+            return found;
+        }
+
+        // Visits go (if active in the scene) and its active descendants, depth first.
+        internal static void Walk(GameObject go, Action<GameObject> visit)
+        {
+            if (go.activeInHierarchy)
+            {
+                Below(go, visit);
+            }
+        }
+
+        // Visits go and the descendants whose own flags are all on, whatever go's own flag is.
+        static void Below(GameObject go, Action<GameObject> visit)
+        {
+            visit(go);
+            foreach (Transform child in go.transform.children.ToArray())
+            {
+                if (child.gameObject.activeSelf)
+                {
+                    Below(child.gameObject, visit);
+                }
+            }
+        }
+
+        internal static void ActivityChanged(GameObject go, bool was)
+        {
+            bool now = go.activeInHierarchy;
+            if (!was && now)
+            {
+                Activate(new[] { go });
+            }
+            else if (was && !now)
+            {
+                List<MonoBehaviour> scripts = new List<MonoBehaviour>();
+                Below(go, o => scripts.AddRange(o.GetComponents<MonoBehaviour>()));
+                foreach (MonoBehaviour b in scripts)
+                {
+                    if (b.awake && b.enabled)
+                    {
+                        b.Call("OnDisable", null);
+                    }
+                    b.Halt();
+                }
+            }
+        }
+
+        internal static void Activate(MonoBehaviour b)
+        {
+            b.awake = true;
+            b.Call("Awake", null);
+            if (b.isActiveAndEnabled)
+            {
+                b.Call("OnEnable", null);
+            }
+        }
+
+        // Awake on every script not yet awake in the newly active hierarchies, then OnEnable on each enabled one.
+        internal static void Activate(GameObject[] gos)
+        {
+            List<MonoBehaviour> scripts = new List<MonoBehaviour>();
+            foreach (GameObject go in gos)
+            {
+                Walk(go, o => scripts.AddRange(o.GetComponents<MonoBehaviour>()));
+            }
+            foreach (MonoBehaviour b in scripts.Where(b => !b.awake))
+            {
+                b.awake = true;
+                b.Call("Awake", null);
+            }
+            foreach (MonoBehaviour b in scripts)
+            {
+                if (b.isActiveAndEnabled)
+                {
+                    b.Call("OnEnable", null);
+                }
+            }
+        }
+    }
+}
