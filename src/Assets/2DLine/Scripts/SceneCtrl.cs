@@ -133,8 +133,8 @@ public class SceneCtrl : MonoBehaviour
 			AnalysisLevel.Instance.OClone[j].Recycle();
 		}
 		
-		PClone=null;
-		AnalysisLevel.Instance.OClone=null;
+		PClone=new tk2dSprite[0];
+		AnalysisLevel.Instance.OClone=new tk2dSprite[0];
 		Line.time=-1.0f;
 		LineCtrl3.Instance.ResetPos();
 		if(ObPanel.gameObject.activeSelf) 
