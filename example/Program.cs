@@ -9,7 +9,7 @@ void Show(string step)
     SceneCtrl game = SceneCtrl.Instance;
     Console.WriteLine($"{step}: EnterGame {scene["EnterGame"].activeSelf}, MainGame {scene["MainGame"].activeSelf}, CheckPoint {scene["CheckPoint"].activeSelf}, " +
         $"Cur_Cp {game.Cur_Cp}, Live_P {game.Live_P}, Cp1 {PlayerPrefs.GetInt("Cp1")}, LastCp {PlayerPrefs.GetInt("LastCp")}, " +
-        $"paws {string.Join(" ", Array.ConvertAll(game.PClone ?? new tk2dSprite[0], p => p.transform.position.ToString()))}");
+        "paws" + string.Concat(Array.ConvertAll(game.PClone ?? new tk2dSprite[0], p => " " + p.transform.position)));
 }
 
 void Mouse(float x, float y, bool held)

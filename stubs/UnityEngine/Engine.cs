@@ -1,5 +1,5 @@
 // Stand-in for the Unity player itself: the running scene and its frame loop, driven by the host (the example or a test).
-// One frame: Start where due, 2D triggers, mouse messages, Update, due invokes and coroutines, then time moves on by 1/60 s.
+// One frame: Start where due, 2D triggers, mouse messages, Update, due invokes and coroutines, each frame 1/60 s of game time.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -44,6 +44,7 @@ namespace UnityEngine
 
         public static void Frame()
         {
+            Time.frameCount++;
             Input.NextFrame();
             foreach (MonoBehaviour b in Scripts().Where(b => !b.started))
             {
@@ -70,7 +71,6 @@ namespace UnityEngine
             {
                 b.RunCoroutines();
             }
-            Time.frameCount++;
         }
 
         // Each newly overlapping pair of enabled circles on active objects: OnTriggerEnter2D(other) on both sides.
