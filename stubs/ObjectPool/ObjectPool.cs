@@ -27,15 +27,9 @@ public static class ObjectPool
 
     public static void Recycle<T>(this T obj) where T : Component
     {
-        if (prefabOf.Remove(obj, out Component prefab))
-        {
-            obj.gameObject.SetActive(false);
-            obj.transform.parent = null;
-            pools[prefab].Push(obj);
-        }
-        else
-        {
-            Object.Destroy(obj.gameObject);
-        }
+        prefabOf.Remove(obj, out Component prefab);
+        obj.gameObject.SetActive(false);
+        obj.transform.parent = null;
+        pools[prefab].Push(obj);
     }
 }

@@ -98,9 +98,10 @@ namespace UnityEngine
 
     public class WWW
     {
-        public WWW(string url) => this.url = url;
+        public WWW(string url)
+        {
+        }
 
-        public string url { get; }
         public AssetBundle assetBundle { get; } = new AssetBundle();
     }
 }

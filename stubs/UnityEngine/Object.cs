@@ -29,21 +29,13 @@ namespace UnityEngine
             return original is Component c ? copy.components[source.components.IndexOf(c)] : copy;
         }
 
+        // Removes a component from its object (the one use here: a finished tween).
         public static void Destroy(Object o)
         {
-            if (o is Component c)
-            {
-                (c as MonoBehaviour)?.Halt();
-                c.gameObject.components.Remove(c);
-                c.destroyed = true;
-            }
-            else if (o is GameObject go)
-            {
-                go.SetActive(false);
-                go.transform.parent = null;
-                Engine.roots.Remove(go);
-                go.destroyed = true;
-            }
+            Component c = (Component)o;
+            (c as MonoBehaviour)?.Halt();
+            c.gameObject.components.Remove(c);
+            c.destroyed = true;
         }
 
         internal Object ShallowCopy() => (Object)MemberwiseClone();
@@ -198,12 +190,16 @@ namespace UnityEngine
             set => angles = parentTransform == null ? value : value - parentTransform.eulerAngles;
         }
 
-        // Setting a parent puts the object last among its new siblings; no parent makes it a root of the scene it is in.
+        // Setting a new parent puts the object last among its new siblings; no parent makes it a root of the scene it is in.
         public Transform parent
         {
             get => parentTransform;
             set
             {
+                if (value == parentTransform)
+                {
+                    return;
+                }
                 bool was = gameObject.activeInHierarchy;
                 bool inScene = gameObject.InScene;
                 if (parentTransform != null)
