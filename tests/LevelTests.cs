@@ -33,7 +33,7 @@ public class LevelTests : Play
         Engine.Frame();
         Assert.Empty(AnalysisLevel.Instance.OClone);
         Assert.True(Scene["ObPanel"].activeSelf);
-        Vector3[] grid = Scene["ObPanel"].GetComponent<ObPanelCtrl>().GetComponentsInChildren<ObCtrl>().Select(o => o.transform.position).ToArray();
+        Vector3[] grid = Scene["ObPanel"].transform.GetComponentsInChildren<ObCtrl>().Select(o => o.transform.position).ToArray();
         Assert.Equal(60, grid.Length);
         Assert.Equal(new Vector3(-45, 25, 0), grid[0]);
         Assert.Equal(new Vector3(45, -25, 0), grid[59]);

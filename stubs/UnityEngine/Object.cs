@@ -7,7 +7,7 @@ namespace UnityEngine
     public class Object
     {
         static int lastId;
-        internal readonly int id = ++lastId;
+        internal int id = ++lastId;
         internal bool destroyed;
         string ownName;
 
@@ -38,7 +38,12 @@ namespace UnityEngine
             c.destroyed = true;
         }
 
-        internal Object ShallowCopy() => (Object)MemberwiseClone();
+        internal Object ShallowCopy()
+        {
+            Object copy = (Object)MemberwiseClone();
+            copy.id = ++lastId;
+            return copy;
+        }
     }
 
     public sealed class GameObject : Object
