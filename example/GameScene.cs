@@ -108,8 +108,12 @@ public class GameScene
         return s;
     }
 
-    // Where the mouse must be, in screen pixels, to point at a world position.
-    public static Vector3 Pixel(Vector3 world) => Camera.main.WorldToScreenPoint(world);
+    // The host's mouse at a world position (turned into screen pixels through the camera), held or not, for one frame.
+    public static void Mouse(float x, float y, bool held)
+    {
+        Input.SetMouse(Camera.main.WorldToScreenPoint(new Vector3(x, y, 0)), held);
+        Engine.Frame();
+    }
 
     static AudioClip Clip(string name) => new AudioClip { name = name };
 

@@ -12,27 +12,21 @@ void Show(string step)
         "paws" + string.Concat(Array.ConvertAll(game.PClone ?? new tk2dSprite[0], p => " " + p.transform.position)));
 }
 
-void Mouse(float x, float y, bool held)
-{
-    Input.SetMouse(GameScene.Pixel(new Vector3(x, y, 0)), held);
-    Engine.Frame();
-}
-
 Engine.Run(3);
 Show("title");
 
 Vector3 start = scene["StartBtn"].transform.position;
-Mouse(start.x, start.y, true);
-Mouse(start.x, start.y, false);
+GameScene.Mouse(start.x, start.y, true);
+GameScene.Mouse(start.x, start.y, false);
 Engine.Run(0.5f);
 Show("start button clicked");
 
 // Level 0's paws stand at (10, 0) and (30, 0): press left of the first (a press on a paw starts no line), drag over it towards the other.
 for (float x = 4; x <= 30; x += 1)
 {
-    Mouse(x, 0, true);
+    GameScene.Mouse(x, 0, true);
 }
-Mouse(30, 0, false);
+GameScene.Mouse(30, 0, false);
 Engine.Run(0.3f);
 Show("line drawn");
 

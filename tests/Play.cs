@@ -39,11 +39,7 @@ public abstract class Play : IDisposable
         return text;
     }
 
-    protected static void Mouse(float x, float y, bool held)
-    {
-        Input.SetMouse(GameScene.Pixel(new Vector3(x, y, 0)), held);
-        Engine.Frame();
-    }
+    protected static void Mouse(float x, float y, bool held) => GameScene.Mouse(x, y, held);
 
     protected static void Click(Vector3 world)
     {

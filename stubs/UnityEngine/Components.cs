@@ -1,6 +1,7 @@
 // Stand-in for the Unity components the scripts use: Camera, colliders, audio, trail, particles, animator, and WWW/AssetBundle
 // (these two only so that the Android branch compiles). Renderers draw nothing: what they show is kept as plain state.
 using System;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -10,7 +11,7 @@ namespace UnityEngine
         public int pixelWidth = 1280;
         public int pixelHeight = 720;
 
-        public static Camera main => Engine.Find<Camera>();
+        public static Camera main => Engine.InScene<Camera>().FirstOrDefault();
 
         float UnitsPerPixel => 2 * orthographicSize / pixelHeight;
 

@@ -46,7 +46,7 @@ namespace UnityEngine
         {
             Time.frameCount++;
             Input.NextFrame();
-            foreach (MonoBehaviour b in Scripts().Where(b => !b.started))
+            foreach (MonoBehaviour b in InScene<MonoBehaviour>().Where(b => !b.started))
             {
                 if (b.isActiveAndEnabled)
                 {
@@ -56,18 +56,18 @@ namespace UnityEngine
             }
             Triggers();
             Mouse();
-            foreach (MonoBehaviour b in Scripts())
+            foreach (MonoBehaviour b in InScene<MonoBehaviour>())
             {
                 if (b.started && b.isActiveAndEnabled)
                 {
                     b.Call("Update", null);
                 }
             }
-            foreach (MonoBehaviour b in Scripts())
+            foreach (MonoBehaviour b in InScene<MonoBehaviour>())
             {
                 b.RunInvokes();
             }
-            foreach (MonoBehaviour b in Scripts())
+            foreach (MonoBehaviour b in InScene<MonoBehaviour>())
             {
                 b.RunCoroutines();
             }
@@ -124,59 +124,24 @@ namespace UnityEngine
             }
         }
 
-        static List<CircleCollider2D> Colliders()
-        {
-            List<CircleCollider2D> found = new List<CircleCollider2D>();
-            foreach (GameObject root in roots.ToArray())
-            {
-                Walk(root, go => found.AddRange(go.GetComponents<CircleCollider2D>().Where(c => c.enabled)));
-            }
-            return found;
-        }
+        static List<CircleCollider2D> Colliders() => InScene<CircleCollider2D>().FindAll(c => c.enabled);
 
-        internal static T Find<T>() where T : Component
-        {
-            foreach (GameObject root in roots)
-            {
-                T found = root.transform.GetComponentsInChildren<T>().FirstOrDefault();
-                if (found != null)
-                {
-                    return found;
-                }
-            }
-            return null;
-        }
+        // The components T of every active object in the running scene, root by root, depth first.
+        internal static List<T> InScene<T>() => roots.ToArray().Where(r => r.activeInHierarchy).SelectMany(r => Below<T>(r)).ToList();
 
-        static List<MonoBehaviour> Scripts()
+        // The components T of go and of its descendants whose own flags are all on, whatever go's own flag is; depth first.
+        internal static List<T> Below<T>(GameObject go, List<T> found = null)
         {
-            List<MonoBehaviour> found = new List<MonoBehaviour>();
-            foreach (GameObject root in roots.ToArray())
-            {
-                Walk(root, go => found.AddRange(go.GetComponents<MonoBehaviour>()));
-            }
-            return found;
-        }
-
-        // Visits go (if active in the scene) and its active descendants, depth first.
-        internal static void Walk(GameObject go, Action<GameObject> visit)
-        {
-            if (go.activeInHierarchy)
-            {
-                Below(go, visit);
-            }
-        }
-
-        // Visits go and the descendants whose own flags are all on, whatever go's own flag is.
-        static void Below(GameObject go, Action<GameObject> visit)
-        {
-            visit(go);
+            found ??= new List<T>();
+            found.AddRange(go.GetComponents<T>());
             foreach (Transform child in go.transform.children.ToArray())
             {
                 if (child.gameObject.activeSelf)
                 {
-                    Below(child.gameObject, visit);
+                    Below(child.gameObject, found);
                 }
             }
+            return found;
         }
 
         internal static void ActivityChanged(GameObject go, bool was)
@@ -188,9 +153,7 @@ namespace UnityEngine
             }
             else if (was && !now)
             {
-                List<MonoBehaviour> scripts = new List<MonoBehaviour>();
-                Below(go, o => scripts.AddRange(o.GetComponents<MonoBehaviour>()));
-                foreach (MonoBehaviour b in scripts)
+                foreach (MonoBehaviour b in Below<MonoBehaviour>(go))
                 {
                     if (b.awake && b.enabled)
                     {
@@ -214,11 +177,7 @@ namespace UnityEngine
         // Awake on every script not yet awake in the newly active hierarchies, then OnEnable on each enabled one.
         internal static void Activate(GameObject[] gos)
         {
-            List<MonoBehaviour> scripts = new List<MonoBehaviour>();
-            foreach (GameObject go in gos)
-            {
-                Walk(go, o => scripts.AddRange(o.GetComponents<MonoBehaviour>()));
-            }
+            List<MonoBehaviour> scripts = gos.Where(go => go.activeInHierarchy).SelectMany(go => Below<MonoBehaviour>(go)).ToList();
             foreach (MonoBehaviour b in scripts.Where(b => !b.awake))
             {
                 b.awake = true;

@@ -139,12 +139,7 @@ namespace UnityEngine
         public T GetComponent<T>() => gameObject.GetComponent<T>();
 
         // Depth first, this object first; inactive objects are skipped.
-        public T[] GetComponentsInChildren<T>()
-        {
-            List<T> found = new List<T>();
-            Engine.Walk(gameObject, go => found.AddRange(go.GetComponents<T>()));
-            return found.ToArray();
-        }
+        public T[] GetComponentsInChildren<T>() => gameObject.activeInHierarchy ? Engine.Below<T>(gameObject).ToArray() : new T[0];
     }
 
     public class Behaviour : Component
