@@ -11,6 +11,10 @@ public class LineTests : Play
     [Fact]
     public void ADrawnLineIsRecordedInShortStepsThenRepeatsItsShape()
     {
+        Click(At(-40, -20));
+        Assert.Single(Line.RecoardPath);
+        Assert.Equal(2, Line.StateNum);
+        Assert.DoesNotContain("Exception", Heard());
         Drag(6, At(-40, -20), At(-28, -20), At(-28, -14));
         var path = Line.RecoardPath;
         Assert.Equal(new Vector3(-40, -20, -2), path[0]);

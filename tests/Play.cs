@@ -1,5 +1,6 @@
 // The tests' player: a fresh scene on a temporary copy of src/Assets, the mouse in world units turned into pixels, and the sounds heard.
 using System;
+using System.Globalization;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -11,6 +12,7 @@ public abstract class Play : IDisposable
     protected readonly GameScene Scene;
     readonly StringWriter heard = new StringWriter();
     readonly TextWriter console = Console.Out;
+    readonly CultureInfo culture = CultureInfo.CurrentCulture;
     readonly string folder = Path.Combine(Path.GetTempPath(), "line-game-" + Guid.NewGuid());
 
     protected Play()
@@ -24,6 +26,7 @@ public abstract class Play : IDisposable
     public void Dispose()
     {
         Console.SetOut(console);
+        CultureInfo.CurrentCulture = culture;
         Directory.SetCurrentDirectory(Path.GetTempPath());
         Directory.Delete(folder, true);
     }

@@ -2,6 +2,7 @@
 // One frame: Start where due, 2D triggers, mouse messages, Update, due invokes and coroutines, each frame 1/60 s of game time.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 
 namespace UnityEngine
@@ -12,9 +13,10 @@ namespace UnityEngine
         static HashSet<(CircleCollider2D, CircleCollider2D)> touching = new HashSet<(CircleCollider2D, CircleCollider2D)>();
         static GameObject pressed;
 
-        // A new, empty player: no scene, no prefabs, time at 0, no input.
+        // A new, empty player in the game's folder (the working folder now): no scene, no prefabs, time at 0, no input.
         public static void Reset()
         {
+            Application.dataPath = Path.Combine(Directory.GetCurrentDirectory(), "Assets");
             roots.Clear();
             touching.Clear();
             pressed = null;

@@ -28,8 +28,12 @@ namespace UnityEngine
         public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
         public static Vector3 operator /(Vector3 a, float d) => new Vector3(a.x / d, a.y / d, a.z / d);
 
-        // As Unity writes it: "(1.0, 2.0, 3.0)", whatever the culture.
-        public override string ToString() => string.Format(CultureInfo.InvariantCulture, "({0:F1}, {1:F1}, {2:F1})", x, y, z);
+        // As Unity writes it: "(1.0, 2.0, 3.0)", or each component in the format given, whatever the culture.
+        public override string ToString() => ToString("F1");
+
+        public string ToString(string format) =>
+            string.Format(CultureInfo.InvariantCulture, "({0}, {1}, {2})", x.ToString(format, CultureInfo.InvariantCulture),
+                y.ToString(format, CultureInfo.InvariantCulture), z.ToString(format, CultureInfo.InvariantCulture));
     }
 
     public struct Color
@@ -67,7 +71,9 @@ namespace UnityEngine
     public static class Application
     {
         public static RuntimePlatform platform => RuntimePlatform.WindowsPlayer;
-        public static string dataPath => Path.Combine(Directory.GetCurrentDirectory(), "Assets");
+        // The game's Assets/, fixed when the player starts (Engine.Reset), whatever the working folder is later.
+        public static string dataPath { get; internal set; }
+        public static string streamingAssetsPath => Path.Combine(dataPath, "StreamingAssets");
     }
 
     public static class PlayerPrefs

@@ -135,7 +135,7 @@ public class LineCtrl3 : MonoBehaviour
 
 	IEnumerator LoopLine()
 	{
-		while(!state)
+		while(!state && DeltaPath.Count > 0)
 		{
 			transform.localPosition = StartPos + DeltaPath[index++];
 			index %= DeltaPath.Count;

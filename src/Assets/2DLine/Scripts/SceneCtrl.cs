@@ -71,6 +71,7 @@ public class SceneCtrl : MonoBehaviour
 		Shadow.gameObject.SetActive(true);
 		yield return new WaitForSeconds(0.5f);
 		Tip_Json.Instance.state = false;
+		Tip_Xml.Instance.state = false;
 		LineCtrl3.Instance.ResetPos();
 		Instance.IsTip = false;
 		LockBt.gameObject.SetActive(true);
@@ -153,6 +154,7 @@ public class SceneCtrl : MonoBehaviour
 				LineCtrl3.Instance.AllOver();
 			}
 			Tip_Json.Instance.AllOver();
+			Tip_Xml.Instance.state = false;
 			if(CheckPoint.gameObject.activeSelf) 
 			{
 				CPPanelCtrl.Instance.AllOver();

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.IO;
 using System.Collections.Generic;
+using System.Globalization;
 using LitJson;
 
 public class Tip_Json : MonoBehaviour 
@@ -31,7 +32,7 @@ public class Tip_Json : MonoBehaviour
 			filename  = "jar:file://" + Application.dataPath + "!/assets/";
 		} else 
 		{
-			filename = "./Assets/StreamingAssets/Tip1.txt";
+			filename = Application.streamingAssetsPath + "/Tip1.txt";
 		}
 	}
 	IEnumerator FindData()
@@ -41,7 +42,7 @@ public class Tip_Json : MonoBehaviour
 			WWW www = new WWW (filename + "Tip1.assetbundle");
 			yield return www;
 			AllData = www.assetBundle.mainAsset.ToString ();
-		} else if(Application.platform == RuntimePlatform.WindowsPlayer) 
+		} else 
 		{
 			AllData = File.ReadAllText (filename);
 			yield return null;
@@ -110,9 +111,9 @@ public class Tip_Json : MonoBehaviour
 		
 		string[] catr = data.Split(',');
 		
-		float xx = float.Parse(catr[0]);
-		float yy = float.Parse(catr[1]);
-		float zz = float.Parse(catr[2]);
+		float xx = float.Parse(catr[0], CultureInfo.InvariantCulture);
+		float yy = float.Parse(catr[1], CultureInfo.InvariantCulture);
+		float zz = float.Parse(catr[2], CultureInfo.InvariantCulture);
 		tar = new Vector3 (xx, yy, zz);
 		return tar;
 	}

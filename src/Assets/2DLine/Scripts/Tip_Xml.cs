@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml;
 
 public class Tip_Xml : MonoBehaviour 
@@ -29,21 +30,21 @@ public class Tip_Xml : MonoBehaviour
 		List<Vector3> Rp = LineCtrl3.Instance.RecoardPath;
 		List<Vector3> Dp = LineCtrl3.Instance.DeltaPath;
 
-		doc.Load ("./Assets/Resources/haha.xml");
+		doc.Load (Application.streamingAssetsPath + "/haha.xml");
 		XmlNode xn = doc.SelectSingleNode ("AllPos");
 
 
 		XmlElement xe1 = doc.CreateElement ("L1");
 
 		XmlElement xe1_1 = doc.CreateElement ("StartPos");
-		xe1_1.InnerText = Rp [0].ToString ();
+		xe1_1.InnerText = Rp [0].ToString ("G9");
 		xe1.AppendChild (xe1_1);
 
 		XmlElement xe1_2 = doc.CreateElement ("DeltaPath");
 		for(int i=0;i<Dp.Count;i++) 
 		{
 			XmlElement subD = doc.CreateElement ("Pos");
-			subD.InnerText = Dp[i].ToString();
+			subD.InnerText = Dp[i].ToString("G9");
 			xe1_2.AppendChild(subD);
 		}
 
@@ -51,12 +52,12 @@ public class Tip_Xml : MonoBehaviour
 
 		xn.AppendChild (xe1);
 
-		doc.Save ("./Assets/Resources/haha.xml");
+		doc.Save (Application.streamingAssetsPath + "/haha.xml");
 	}
 
 	public void PutIt() 
 	{
-		doc.Load ("./Assets/Resources/haha.xml");
+		doc.Load (Application.streamingAssetsPath + "/haha.xml");
 		XmlNode xn = doc.SelectSingleNode ("//L1");
 		StartPosUsing = Vector3.zero;
 		XmlNode startpos = xn.SelectSingleNode ("StartPos");
@@ -105,9 +106,9 @@ public class Tip_Xml : MonoBehaviour
 		catr[1].TrimStart(' ');
 		catr[2].TrimStart(' ');
 
-		float xx = float.Parse(catr[0]);
-		float yy = float.Parse(catr[1]);
-		float zz = float.Parse(catr[2]);
+		float xx = float.Parse(catr[0], CultureInfo.InvariantCulture);
+		float yy = float.Parse(catr[1], CultureInfo.InvariantCulture);
+		float zz = float.Parse(catr[2], CultureInfo.InvariantCulture);
 		Vector3 t = new Vector3 (xx, yy, zz);
 		return t;
 	}
