@@ -12,11 +12,11 @@ public class LineTests : Play
     public void ADrawnLineIsRecordedInShortStepsThenRepeatsItsShape()
     {
         Click(At(-40, -20));
-        Assert.Single(Line.RecoardPath);
+        Assert.Single(Line.RecordPath);
         Assert.Equal(2, Line.StateNum);
         Assert.DoesNotContain("Exception", Heard());
         Drag(6, At(-40, -20), At(-28, -20), At(-28, -14));
-        var path = Line.RecoardPath;
+        var path = Line.RecordPath;
         Assert.Equal(new Vector3(-40, -20, -2), path[0]);
         Assert.All(path.Zip(path.Skip(1)), s => Assert.True((s.Second - s.First).magnitude <= 2.8f + 1e-4f));
         Assert.Contains(path.Zip(path.Skip(1)), s => (s.Second - s.First).magnitude > 2.79f);
@@ -65,7 +65,7 @@ public class LineTests : Play
         Assert.Contains("sound: Crack", Heard());
         Assert.Equal(1, Game.Live_P);
         Engine.Run(0.3f);
-        Assert.Equal(new Vector3(10, 0, -2), Line.RecoardPath.Last());
+        Assert.Equal(new Vector3(10, 0, -2), Line.RecordPath.Last());
         Assert.Equal(2, Line.StateNum);
         Assert.Equal(0, Game.PClone[0].color.a);
         Assert.True(Game.PClone[0].transform.localScale.x > 1.8f);
@@ -94,7 +94,7 @@ public class LineTests : Play
         foreach (Vector3 target in new[] { Paw(0), At(0, 0) })
         {
             Drag(1, target, target + At(0, 5));
-            Assert.Empty(Line.RecoardPath);
+            Assert.Empty(Line.RecordPath);
             Assert.Equal(new Vector3(46, 26, -2), Scene["Line"].transform.position);
         }
         Assert.Equal(2, Game.Live_P);
@@ -106,7 +106,7 @@ public class LineTests : Play
     {
         Game.NextCp(3, true);
         Drag(1, At(-10, 10), At(-2, 2), At(-2, -10));
-        Assert.True(Line.RecoardPath.Last().y > 0);
+        Assert.True(Line.RecordPath.Last().y > 0);
         Drag(1, At(-22, 0), At(-18, 0));
         Engine.Run(0.2f);
         Assert.Equal(1, Game.Live_P);

@@ -44,7 +44,7 @@ public class TipTests : Play
         StartGame();
         Drag(1, new Vector3(-2, 1.3f, 0), new Vector3(5, 0.6f, 0));
         Engine.Run(0.15f);
-        Vector3 start = Line.RecoardPath[0];
+        Vector3 start = Line.RecordPath[0];
         var path = Line.DeltaPath.ToArray();
         Tip_Xml.Instance.GetIt();
         string xml = File.ReadAllText(Path.Combine(Application.dataPath, "StreamingAssets/haha.xml"));

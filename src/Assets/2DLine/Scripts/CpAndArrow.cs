@@ -18,12 +18,12 @@ public class CpAndArrow : MonoBehaviour
 	{
 		LineCtrl3.Instance.DontClickOnOb = false;
 		LineCtrl3.Instance.state = false;
-		LineCtrl3.Instance.Wn = false;
+		LineCtrl3.Instance.LoopOnRelease = false;
 	}
 	void OnMouseUp()
 	{
 		LineCtrl3.Instance.DontClickOnOb = true;
-		LineCtrl3.Instance.CloseTemp2();
+		LineCtrl3.Instance.StopLoop();
 		SoundCtrl.Instance.Play_Arrow();
 		SceneCtrl.Instance.NextCp(Next);
 	}

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 public class LineCtrl3 : MonoBehaviour 
 {
 	public static LineCtrl3 Instance;
-	public List<Vector3> RecoardPath;
+	public List<Vector3> RecordPath;
 	public List<Vector3> DeltaPath;
 	Vector3 CurWorld3D;
 	TrailRenderer Tr;
@@ -16,7 +16,7 @@ public class LineCtrl3 : MonoBehaviour
 
 	public bool state;
 	public bool DontClickOnOb;
-	public bool Wn;
+	public bool LoopOnRelease;
 	public int StateNum;
 	Vector3 fp;
 	Vector3 la  = Vector3.zero;
@@ -35,13 +35,13 @@ public class LineCtrl3 : MonoBehaviour
 		state = false;
 		index  = 0;
 		StartPos = CurWorld3D = Vector3.zero;
-		DontClickOnOb = Wn = true;
+		DontClickOnOb = LoopOnRelease = true;
 		StartCoroutine("DragLine");
 	}
 
 	void Start()
 	{
-		RecoardPath = new List<Vector3>();
+		RecordPath = new List<Vector3>();
 		DeltaPath = new List<Vector3>();
 		Tr   = GetComponent<TrailRenderer>();
 		InitPos = new Vector3(46, 26, -2);
@@ -59,7 +59,7 @@ public class LineCtrl3 : MonoBehaviour
 				StartCoroutine("FirstLine");
 			} else if (Input.GetMouseButtonUp(0)) 
 			{
-				if(Wn) 
+				if(LoopOnRelease) 
 				{
 					StateNum = 2;
 
@@ -68,7 +68,7 @@ public class LineCtrl3 : MonoBehaviour
 					LoopDrawLine();
 					}
 				}
-				Wn=true;
+				LoopOnRelease=true;
 			}
 			yield return null;
 		}
@@ -77,16 +77,16 @@ public class LineCtrl3 : MonoBehaviour
 	public void LoopDrawLine() 
 	{
 		state = false;
-		StartPos = RecoardPath [RecoardPath.Count - 1];
+		StartPos = RecordPath [RecordPath.Count - 1];
 		StartCoroutine("LoopLine");
 	}
 
 	public void AutoAdd(Vector3 FirstPaw) 
 	{
 		state  = false;
-		Wn = false;
+		LoopOnRelease = false;
 		fp = FirstPaw;
-		la = RecoardPath [RecoardPath.Count - 1];
+		la = RecordPath [RecordPath.Count - 1];
 		interval = (fp - la) / 6.0f;
 		StartCoroutine ("StartAutoAdd");
 	}
@@ -96,8 +96,8 @@ public class LineCtrl3 : MonoBehaviour
 		{
 			Vector3 tempAutoDot = la + interval * freeDot;
 			tempAutoDot = new Vector3(tempAutoDot.x, tempAutoDot.y, -2);
-			RecoardPath.Add (tempAutoDot);
-			DeltaPath.Add (tempAutoDot-RecoardPath[0]);
+			RecordPath.Add (tempAutoDot);
+			DeltaPath.Add (tempAutoDot-RecordPath[0]);
 			freeDot++;
 			DrawF ();
 			yield return null;
@@ -108,7 +108,7 @@ public class LineCtrl3 : MonoBehaviour
 
 	public void ClearCache()
 	{
-		RecoardPath.Clear();
+		RecordPath.Clear();
 		DeltaPath.Clear();
 		freeDot = 1;
 		index  = 0;
@@ -116,13 +116,13 @@ public class LineCtrl3 : MonoBehaviour
 		Invoke("ResetTrTime",0.001f);
 	}
 
-	public void CloseTemp()
+	public void StopLoopAndDrag()
 	{
-		CloseTemp2();
+		StopLoop();
 		StopCoroutine ("DragLine");
 	}
 
-	public void CloseTemp2()
+	public void StopLoop()
 	{
 		StateNum = -1;
 		StopCoroutine("LoopLine");
@@ -165,13 +165,13 @@ public class LineCtrl3 : MonoBehaviour
 		CurWorld3D = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 
 
-		if (RecoardPath.Count == 0) 
+		if (RecordPath.Count == 0) 
 		{
-			RecoardPath.Add (new Vector3 (CurWorld3D.x, CurWorld3D.y, -2));
-		}else if (RecoardPath.Count >= 1) 
+			RecordPath.Add (new Vector3 (CurWorld3D.x, CurWorld3D.y, -2));
+		}else if (RecordPath.Count >= 1) 
 		{
 			p = new Vector3 (CurWorld3D.x, CurWorld3D.y, -2);
-			q = RecoardPath[RecoardPath.Count - 1];
+			q = RecordPath[RecordPath.Count - 1];
 			float m = (p - q).magnitude;
 			
 			if (m >= len)   
@@ -180,14 +180,14 @@ public class LineCtrl3 : MonoBehaviour
 				float tempY = len * (p.y - q.y) / m + q.y;
 				p = new Vector3 (tempX, tempY, -2);
 			}
-			RecoardPath.Add(p);
-			DeltaPath.Add (p-RecoardPath[0]);
+			RecordPath.Add(p);
+			DeltaPath.Add (p-RecordPath[0]);
 
 		}
 	}
 	void DrawF()
 	{
-		transform.localPosition = RecoardPath[RecoardPath.Count-1];
+		transform.localPosition = RecordPath[RecordPath.Count-1];
 	}
 	
 	void Update () 

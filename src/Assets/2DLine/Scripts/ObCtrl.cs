@@ -30,7 +30,7 @@ public class ObCtrl : MonoBehaviour
 	{
 		LineCtrl3.Instance.DontClickOnOb = false;
 		LineCtrl3.Instance.state = false;
-		LineCtrl3.Instance.Wn = false;
+		LineCtrl3.Instance.LoopOnRelease = false;
 	}
 	
 	void OnMouseUp()

@@ -56,7 +56,7 @@ public class PawCtrl : MonoBehaviour
 	{
 		LineCtrl3.Instance.DontClickOnOb = false;
 		LineCtrl3.Instance.state = false;
-		LineCtrl3.Instance.Wn = false;
+		LineCtrl3.Instance.LoopOnRelease = false;
 	}
 	
 	void OnMouseUp()

@@ -78,7 +78,7 @@ public class Tip_Json : MonoBehaviour
 		{
 			DeltaPathUsing.Add(StrToVec3(jd["DeltaPath"]["Pos"+i].ToString()));
 		}
-		LineCtrl3.Instance.CloseTemp ();
+		LineCtrl3.Instance.StopLoopAndDrag ();
 		LineCtrl3.Instance.ClearCache ();
 		SceneCtrl.Instance.ResetCheckPoint ();
 		Line.transform.localPosition = StartPosUsing;

@@ -27,7 +27,7 @@ public class Tip_Xml : MonoBehaviour
 
 	public void GetIt()
 	{
-		List<Vector3> Rp = LineCtrl3.Instance.RecoardPath;
+		List<Vector3> Rp = LineCtrl3.Instance.RecordPath;
 		List<Vector3> Dp = LineCtrl3.Instance.DeltaPath;
 
 		doc.Load (Application.streamingAssetsPath + "/haha.xml");
@@ -71,7 +71,7 @@ public class Tip_Xml : MonoBehaviour
 			DeltaPathUsing.Add(TextToVec3(sub.InnerText));
 		}
 
-		LineCtrl3.Instance.CloseTemp ();
+		LineCtrl3.Instance.StopLoopAndDrag ();
 		LineCtrl3.Instance.ClearCache ();
 		Line.transform.localPosition = StartPosUsing;
 		Buttons.gameObject.SetActive (false);
