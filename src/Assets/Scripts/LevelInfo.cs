@@ -1011,16 +1011,12 @@ public class LevelInfo : MonoBehaviour
 
         float posX;
         float posY;
-        int a;
-        int b;
         int number = 0;
         for (int i = 0; i < 7; i++)
         {
             for (int j = 0; j < 10; j++)
             {
-                a = i;
-                b = j;
-                int CuNum = a * 10 + j;
+                int CuNum = i * 10 + j;
                 if (CuNum != 2 && CuNum != 7 && CuNum != 11 && CuNum != 13 &&
                     CuNum != 16 && CuNum != 18 && CuNum != 20 && CuNum != 21 &&
                     CuNum != 22 && CuNum != 23 && CuNum != 24 && CuNum != 25 &&
@@ -1031,8 +1027,8 @@ public class LevelInfo : MonoBehaviour
                     CuNum != 60 && CuNum != 64 && CuNum != 65 && CuNum != 69 &&
                     CuNum != 42 && CuNum != 47)
                 {
-                    posX = dx + (float)(b * x_offset);
-                    posY = dy + (float)(a * y_offset);
+                    posX = dx + j * x_offset;
+                    posY = dy + i * y_offset;
                     _round.O_Pos[number++] = new Vector3(posX, posY, 0);
                 }
             }
@@ -1085,8 +1081,8 @@ public class LevelInfo : MonoBehaviour
                     curNum != 6 && curNum != 7 && curNum != 13 && curNum != 14 &&
                     curNum != 15 && curNum != 40)
                 {
-                    x = dx + (float)(j * x_offset);
-                    y = dy + (float)(i * y_offset);
+                    x = dx + j * x_offset;
+                    y = dy + i * y_offset;
                     _round.O_Pos[number++] = new Vector3(x, y, 0);
                 }
             }

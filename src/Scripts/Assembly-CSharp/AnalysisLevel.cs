@@ -41,8 +41,8 @@ public class AnalysisLevel : MonoBehaviour
     void Start()
     {
         //载入预设
-        ObPref = UnityEngine.Resources.Load<tk2dSprite>("Ob");
-        PawPref = UnityEngine.Resources.Load<tk2dSprite>("Paw");
+        ObPref = Resources.Load<tk2dSprite>("Ob");
+        PawPref = Resources.Load<tk2dSprite>("Paw");
         ObPref.CreatePool<tk2dSprite>();
         PawPref.CreatePool<tk2dSprite>();
     }

@@ -7,7 +7,6 @@ public class ObCtrl : MonoBehaviour
 		if(col.name == "Line") 
 		{
 			int sta = LineCtrl3.Instance.StateNum;
-			bool stt = LineCtrl3.Instance.state;
 			if(sta==2) 
 			{
 				LineCtrl3.Instance.StateNum = -1;

@@ -50,11 +50,9 @@ public class Tip_Json : MonoBehaviour
 		AllBar = AllData.Split('\n');
 	}
 
-	string TruncateTarget(int t) 
+	string TargetBar(int t) 
 	{
-		string res = string.Empty;
-		res = AllBar [t];
-		return res;
+		return AllBar [t];
 	}
 
 	public void PutIt(int tar) 
@@ -70,7 +68,7 @@ public class Tip_Json : MonoBehaviour
 		{
 			yield return StartCoroutine("FindData");
 		}
-		string bar = TruncateTarget(tar);
+		string bar = TargetBar(tar);
 		JsonData jd = JsonMapper.ToObject(bar);
 		StartPosUsing = StrToVec3(jd["StartPos"].ToString());
 		DeltaPathUsing.Clear ();
@@ -106,7 +104,6 @@ public class Tip_Json : MonoBehaviour
 		
 	Vector3 StrToVec3(string data) 
 	{
-		Vector3 tar = Vector3.zero;
 		data = data.Trim(bound);
 		
 		string[] catr = data.Split(',');
@@ -114,8 +111,7 @@ public class Tip_Json : MonoBehaviour
 		float xx = float.Parse(catr[0], CultureInfo.InvariantCulture);
 		float yy = float.Parse(catr[1], CultureInfo.InvariantCulture);
 		float zz = float.Parse(catr[2], CultureInfo.InvariantCulture);
-		tar = new Vector3 (xx, yy, zz);
-		return tar;
+		return new Vector3 (xx, yy, zz);
 	}
 
 

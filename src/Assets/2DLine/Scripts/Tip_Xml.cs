@@ -109,7 +109,6 @@ public class Tip_Xml : MonoBehaviour
 		float xx = float.Parse(catr[0], CultureInfo.InvariantCulture);
 		float yy = float.Parse(catr[1], CultureInfo.InvariantCulture);
 		float zz = float.Parse(catr[2], CultureInfo.InvariantCulture);
-		Vector3 t = new Vector3 (xx, yy, zz);
-		return t;
+		return new Vector3 (xx, yy, zz);
 	}
 }
