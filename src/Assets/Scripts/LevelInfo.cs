@@ -263,9 +263,9 @@ public class LevelInfo : MonoBehaviour
                               new Vector3(16f, 7.7f, 0),
                             new Vector3(30f, 15.5f, 0), };
 
-        _round.P_Sca = new Vector3[] { new Vector3(0.8f, 0.8f, 0), new Vector3(1.1f, 1.1f, 0),
-                           new Vector3(1.1f, 1.1f, 0),
-                           new Vector3(1.4f, 1.4f, 0), };
+        _round.P_Sca = new Vector3[] { sca9, sca12,
+                           sca12,
+                           sca15, };
         _round.O_Pos = new Vector3[] {new Vector3(-30.2f, -16.7f, 0),
                                new Vector3(22.5f, 11, 0),
                                new Vector3(-17.2f, -10, 0),
@@ -365,7 +365,7 @@ public class LevelInfo : MonoBehaviour
 
         _round.O_Pos = new Vector3[] { new Vector3(-15f, -15f, 0) };
 
-        _round.O_Sca = new Vector3[] { new Vector3(1.1f, 1.1f, 0) };
+        _round.O_Sca = new Vector3[] { sca12 };
         AllData.Add(_round);
 
         _round.IsPanel = false;
@@ -477,7 +477,7 @@ public class LevelInfo : MonoBehaviour
             }
             else
             {
-                _round.O_Sca[i] = new Vector3(0.5f, 0.5f, 0);
+                _round.O_Sca[i] = sca14;
             }
         }
 
@@ -586,7 +586,7 @@ public class LevelInfo : MonoBehaviour
             }
             else
             {
-                _round.O_Sca[i] = new Vector3(0.8f, 0.8f, 0);
+                _round.O_Sca[i] = sca9;
             }
         }
 
@@ -611,7 +611,7 @@ public class LevelInfo : MonoBehaviour
             }
             else
             {
-                _round.P_Sca[i] = new Vector3(1.4f, 1.4f, 0);
+                _round.P_Sca[i] = sca15;
             }
         }
         _round.O_Num = 11;
@@ -744,7 +744,7 @@ public class LevelInfo : MonoBehaviour
         {
             if (i == 5)
             {
-                _round.P_Sca[i] = new Vector3(0.8f, 0.8f, 0);
+                _round.P_Sca[i] = sca9;
             }
             else
             {
@@ -938,7 +938,7 @@ public class LevelInfo : MonoBehaviour
             }
             else if (i >= 1 && i <= 4)
             {
-                _round.O_Sca[i] = new Vector3(0.5f, 0.5f, 0);
+                _round.O_Sca[i] = sca14;
             }
             else
             {
@@ -974,7 +974,7 @@ public class LevelInfo : MonoBehaviour
         {
             if (i < 3)
             {
-                _round.O_Sca[i] = new Vector3(0.7f, 0.7f, 0);
+                _round.O_Sca[i] = sca18;
             }
             else
             {
@@ -1036,7 +1036,7 @@ public class LevelInfo : MonoBehaviour
 
         for (int i = 0; i < 36; i++)
         {
-            _round.O_Sca[i] = new Vector3(0.35f, 0.35f, 0);
+            _round.O_Sca[i] = sca8;
         }
         AllData.Add(_round);
 
@@ -1105,7 +1105,7 @@ public class LevelInfo : MonoBehaviour
             }
             else
             {
-                _round.O_Sca[i] = new Vector3(0.7f, 0.7f, 0);
+                _round.O_Sca[i] = sca18;
             }
         }
 
@@ -1186,7 +1186,7 @@ public class LevelInfo : MonoBehaviour
         {
             if (i == 0)
             {
-                _round.O_Sca[i] = new Vector3(0.9f, 0.9f, 0);
+                _round.O_Sca[i] = sca16;
             }
             else if (i == 1 | i == 2)
             {
