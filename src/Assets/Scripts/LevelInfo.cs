@@ -29,7 +29,6 @@ public class LevelInfo : MonoBehaviour
         var sca7 = new Vector3(0.3f, 0.3f, 0);
         var sca8 = new Vector3(0.35f, 0.35f, 0);
         var sca9 = new Vector3(0.8f, 0.8f, 0);
-        var sca10 = new Vector3(2f, 2f, 0);
         var sca11 = new Vector3(1.6f, 1.6f, 0);
         var sca12 = new Vector3(1.1f, 1.1f, 0);
         var sca13 = new Vector3(1.3f, 1.3f, 0);

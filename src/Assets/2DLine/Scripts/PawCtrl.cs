@@ -20,7 +20,7 @@ public class PawCtrl : MonoBehaviour
 		if(ActiveState && col.name == "Line") 
 		{
 			SoundCtrl.Instance.Play_Crack();
-			DelayTime();
+			Vanish();
 		}
 	}
 	
@@ -31,7 +31,7 @@ public class PawCtrl : MonoBehaviour
 
 	}
 
-	void DelayTime() 
+	void Vanish() 
 	{
 		ActiveState = false;
 		iTween.ValueTo(gameObject,
